@@ -20,7 +20,7 @@ namespace NMVS_Sample
         /// Only the first number picks a service group; anything that is not 1 to 6, including
         /// non-numeric input, returns at once without the exit prompt.
         /// </summary>
-        static void Main0(string[] args)
+        static void Main(string[] args)
         {
             // Forces TLS 1.2 for every call made later in this process; the service endpoints use
             // transport security, so this must be set before any client is built.
@@ -256,8 +256,8 @@ namespace NMVS_Sample
         }
 
         /// <summary>
-        /// Choices 2 and 6 are listed in the menu but return without calling anything or printing a
-        /// message.
+        /// Maps the single pack menu numbers 1 to 18 to their operations; any other value only prints
+        /// a message.
         /// </summary>
         public static void SinglePackChoice(int keyInput)
         {
@@ -267,7 +267,8 @@ namespace NMVS_Sample
                     G110.G110Verify();
                     break;
                 case 2:
-                    return;
+                    G112.G112ManualVerify();
+                    break;
                 case 3:
                     G120.G120Dispense();
                     break;
@@ -278,7 +279,8 @@ namespace NMVS_Sample
                     G122.G122DispenseManualEntry();
                     break;
                 case 6:
-                    return;
+                    G123.G123UndoDispenseManualEntry();
+                    break;
                 case 7:
                     G130.G130Destroy();
                     break;
@@ -365,7 +367,7 @@ namespace NMVS_Sample
         {
             // Registers this instance as a client message inspector, so BeforeSendRequest and
             // AfterReceiveReply run for every call on the endpoint.
-            clientRuntime.MessageInspectors.Add(this);
+            clientRuntime.ClientMessageInspectors.Add(this);
         }
 
         public void ApplyDispatchBehavior(System.ServiceModel.Description.ServiceEndpoint endpoint, System.ServiceModel.Dispatcher.EndpointDispatcher endpointDispatcher)

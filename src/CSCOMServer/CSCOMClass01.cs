@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Runtime.InteropServices;
 
-using NMVS_Sample.Request_Support;
 using NMVS_Sample;
 
 

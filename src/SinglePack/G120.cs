@@ -84,16 +84,13 @@ namespace NMVS_Sample.SinglePack
         /// </summary>
         private static object SetSinglePackDispenseRequestBody()
         {
-            // Fixed sample data. Unlike the other fixed samples, this one sends the 13-character
-            // code under the PPN scheme and not GTIN.
+            // Fixed sample data, sent under the GTIN scheme like the other fixed samples.
             SinglePackServices.RequestPack_Type g120DispensePack = new SinglePackServices.RequestPack_Type();
             g120DispensePack.sn = "ABCDEFG"; //serial number
 
             SinglePackServices.ProductIdentifier_Type g120DispenseProductCode = new SinglePackServices.ProductIdentifier_Type();
             g120DispenseProductCode.Value = "1234567891234"; //value of product code
-            // The service receives the same digits as in the verify sample, but under a different
-            // scheme, so it may treat them as a different product.
-            g120DispenseProductCode.scheme = SinglePackServices.CatalogProductSchema_Type.PPN;
+            g120DispenseProductCode.scheme = SinglePackServices.CatalogProductSchema_Type.GTIN;
 
             SinglePackServices.BaseBatch_Type g120DispenseBatch_Type = new SinglePackServices.BaseBatch_Type();
             g120DispenseBatch_Type.Id = "1"; // Batch or lot number ; NOTE: 1 is not actual value . just for sample.

@@ -68,8 +68,7 @@ namespace NMVS_Sample.SinglePack
 
             BaseBatch_Type batch = new BaseBatch_Type();
             batch.Id = "1";
-            // This sample expiry has two characters, while the other sample bodies use six.
-            batch.ExpDate = "17";
+            batch.ExpDate = "170721";
 
             RequestProduct_Type product = new RequestProduct_Type();
             product.ProductCode = product_code;

@@ -128,6 +128,7 @@ namespace NMVS_Sample.SinglePack
             NMVS_Sample.SinglePackServices.G171Request G171UndoLockRequest = new NMVS_Sample.SinglePackServices.G171Request();
 
             object requestHeader = NMVS_Sample.Header.SetHeaderRequest("NMVS_Sample.SinglePackServices", false);
+            G171UndoLockRequest.Header = (NMVS_Sample.SinglePackServices.RequestHeaderData_Type)requestHeader;
             string TrxID = G171UndoLockRequest.Header.Transaction.ClientTrxId;
             object requestBody = SetSinglePackUndoLockRequestBody(
                 sn,
@@ -139,7 +140,6 @@ namespace NMVS_Sample.SinglePack
             );
 
 
-            G171UndoLockRequest.Header = (NMVS_Sample.SinglePackServices.RequestHeaderData_Type)requestHeader;
             G171UndoLockRequest.Body = (NMVS_Sample.SinglePackServices.RequestUndoSingleData_Type)requestBody;
             inValue.G171Request = G171UndoLockRequest;
 

@@ -66,7 +66,7 @@ namespace NMVS_Sample.Support
         public static string G445ChangePassword(string current_password, string new_password)
         {
             // Upgrades only when the protocol setting is exactly SSL3 plus TLS 1.0; any other
-            // value, such as the TLS 1.2 that Main0 sets, is left as it is.
+            // value, such as the TLS 1.2 that Main sets, is left as it is.
             if (ServicePointManager.SecurityProtocol == (SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls))
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls

@@ -9,8 +9,7 @@ using NMVS_Sample.SupportServices;
 namespace NMVS_Sample.Support
 {
     /// <summary>
-    /// This method builds and sends the same confirm-terms request as G483, and calls
-    /// G483ConfirmTermsAndConditions, not a privacy policy operation.
+    /// Loads the data privacy policies. The request carries only the security header and no body.
     /// </summary>
     class G487
     {
@@ -19,17 +18,11 @@ namespace NMVS_Sample.Support
         public static void G487LoadDataPrivacyPolicies()
         {
             string soapEndpointSupport = Settings.Default.SupportServicesEndPoint;
-            I12ConfirmTermsAndConditionsType i12ConfirmTermsAndConditions = new I12ConfirmTermsAndConditionsType();
-            ConfirmTermsAndConditionsRequestData_Type i12Body = new ConfirmTermsAndConditionsRequestData_Type()
-            {
-                Version = "42"
-            };
-
-            i12ConfirmTermsAndConditions.Body = i12Body;
+            I7RequestType i7LoadDataPrivacyPolicies = new I7RequestType();
 
             //SECURITY HEADER
             dynamic header = NMVS_Sample.Header.SetHeaderRequest("NMVS_Sample.SupportServices", false);
-            i12ConfirmTermsAndConditions.Header = header;
+            i7LoadDataPrivacyPolicies.Header = header;
 
             //CLIENT CREDENTIALS
             WSHttpBinding binding = new WSHttpBinding();
@@ -42,10 +35,9 @@ namespace NMVS_Sample.Support
             client.ClientCredentials.ClientCertificate.Certificate = clientCertificate;
             client.Endpoint.EndpointBehaviors.Add(new CustomMessageInspector());
 
-            // The reply is parsed as the confirm-terms bulk type.
-            O2BulkType o2BulkType = client.G483ConfirmTermsAndConditions(i12ConfirmTermsAndConditions);
-            Console.WriteLine(o2BulkType.Header);
-            Console.WriteLine(o2BulkType.Body);
+            O12LoadDataPrivacyPoliciesType o12LoadDataPrivacyPolicies = client.G487LoadDataPrivacyPolicies(i7LoadDataPrivacyPolicies);
+            Console.WriteLine(o12LoadDataPrivacyPolicies.Header);
+            Console.WriteLine(o12LoadDataPrivacyPolicies.Body);
         }
     }
 }
