@@ -6,8 +6,8 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 project="${1:-src}"
-dotnet build stubs/NmvsStub -nologo -v q >/dev/null
-dotnet build "$project" -nologo -v q >/dev/null
+dotnet build stubs/NmvsStub -nologo -v q -clp:ErrorsOnly
+dotnet build "$project" -nologo -v q -clp:ErrorsOnly
 if ! (exec 3<>/dev/tcp/localhost/8443) 2>/dev/null; then
     nohup dotnet stubs/NmvsStub/bin/Debug/net10.0/NmvsStub.dll >stubs/stub.log 2>&1 &
     for _ in $(seq 60); do
@@ -15,8 +15,7 @@ if ! (exec 3<>/dev/tcp/localhost/8443) 2>/dev/null; then
         sleep 0.5
     done
 fi
-program=$(ls "$project"/bin/Debug/net10.0/*.runtimeconfig.json | head -n 1)
-program="${program%.runtimeconfig.json}.dll"
+program="$project/bin/Debug/net10.0/$(basename "$project"/*.csproj .csproj).dll"
 cp stubs/NMVS_Sample.dll.config "$program.config"
 export SSL_CERT_FILE="$PWD/stubs/certs/ca.pem"
 exec dotnet "$program"
