@@ -1,3 +1,4 @@
+// Part of the stand-in NMVS server of stubs/NmvsStub (see Program.cs): not the real service.
 using System.Security.Cryptography.X509Certificates;
 using System.Xml.Linq;
 

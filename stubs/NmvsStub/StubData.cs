@@ -1,3 +1,4 @@
+// Part of the stand-in NMVS server of stubs/NmvsStub (see Program.cs): not the real service.
 namespace NmvsStub;
 
 /// <summary>The stand-in's state, loaded from its data file and changed by the requests.</summary>
