@@ -161,7 +161,7 @@ public class NmvsService
     {
         var rule = SinglePackRules[operation];
         var code = requestProduct?.Element(T + "ProductCode");
-        var product = data.Products.FirstOrDefault(p => p.Code == (string)code && p.Scheme == (string)code?.Attribute(T + "scheme"));
+        var product = FindProduct(code);
         var pack = data.Packs.FirstOrDefault(p => p.Product == product?.Code && p.Sn == sn);
         var batch = requestProduct?.Element(T + "Batch");
         XElement returnCode;
@@ -210,9 +210,15 @@ public class NmvsService
         return (packElement, returnCode);
     }
 
+    /// <summary>The product that a ProductCode element names by its value and scheme, or null.</summary>
+    Product FindProduct(XElement code)
+    {
+        return data.Products.FirstOrDefault(p => p.Code == (string)code && p.Scheme == (string)code?.Attribute(T + "scheme"));
+    }
+
     XElement MasterData(XElement code)
     {
-        var product = data.Products.FirstOrDefault(p => p.Code == (string)code && p.Scheme == (string)code?.Attribute(T + "scheme"));
+        var product = FindProduct(code);
         if (product == null)
         {
             return Body(ReturnCode("NMVS_NC_PC_01", "Unknown product code."));

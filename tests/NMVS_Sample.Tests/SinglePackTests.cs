@@ -42,16 +42,14 @@ namespace NMVS_Sample.Tests
         [InlineData("doG180Stolen", null, "STOLEN")]
         public void ComCallSetsThePackInactiveOnceAndItsUndoSetsItActive(string call, string undo, string reason)
         {
-            object[] arguments = { "GTIN", Gtin, "1", "170721", "ABCDEFG" };
-
-            Assert.Equal("NMVS_SUCCESS", Code((string)typeof(CSCOMClass01).GetMethod(call).Invoke(Com, arguments)));
+            Assert.Equal("NMVS_SUCCESS", Code(ComCall(call)));
             Assert.Equal("INACTIVE " + reason, State("ABCDEFG"));
-            Assert.Equal("NMVS_NC_PCK_02", Code((string)typeof(CSCOMClass01).GetMethod(call).Invoke(Com, arguments)));
+            Assert.Equal("NMVS_NC_PCK_02", Code(ComCall(call)));
             if (undo != null)
             {
-                Assert.Equal("NMVS_SUCCESS", Code((string)typeof(CSCOMClass01).GetMethod(undo).Invoke(Com, arguments)));
+                Assert.Equal("NMVS_SUCCESS", Code(ComCall(undo)));
                 Assert.Equal("ACTIVE", State("ABCDEFG"));
-                Assert.Equal("NMVS_NC_PCK_03", Code((string)typeof(CSCOMClass01).GetMethod(undo).Invoke(Com, arguments)));
+                Assert.Equal("NMVS_NC_PCK_03", Code(ComCall(undo)));
             }
         }
 
@@ -74,13 +72,19 @@ namespace NMVS_Sample.Tests
         {
             if (before != null)
             {
-                typeof(CSCOMClass01).GetMethod(before).Invoke(Com, new object[] { "GTIN", Gtin, "1", "170721", "ABCDEFG" });
+                ComCall(before);
             }
 
             Program.SinglePackChoice(key);
 
             Assert.Equal("NMVS_SUCCESS", Code(CSCOMClass01.toRet));
             Assert.Equal(state, State("ABCDEFG"));
+        }
+
+        /// <summary>Calls the single pack COM method of that name for the sample pack ABCDEFG.</summary>
+        string ComCall(string name)
+        {
+            return (string)typeof(CSCOMClass01).GetMethod(name).Invoke(Com, new object[] { "GTIN", Gtin, "1", "170721", "ABCDEFG" });
         }
 
         [Fact]
