@@ -86,13 +86,13 @@ namespace NMVS_Sample.Bulk
             pro.Batch = batch_Type;
 
 
-            RequestBulkData_Type BulkFreeSRequestBody = new RequestBulkData_Type
+            RequestBulkData_Type BulkLockRequestBody = new RequestBulkData_Type
             {
                 Packs = PacksArray
                 ,Product = pro
             };
 
-            return BulkFreeSRequestBody;
+            return BulkLockRequestBody;
         }
     }
 }

@@ -84,13 +84,13 @@ namespace NMVS_Sample.Bulk
             pro.Batch = batch_Type;
 
 
-            RequestUndoBulkData_Type BulkFreeSRequestBody = new RequestUndoBulkData_Type
+            RequestUndoBulkData_Type BulkLockUndoRequestBody = new RequestUndoBulkData_Type
             {
                 Packs = PacksArray
                 ,Product = pro
             };
 
-            return BulkFreeSRequestBody;
+            return BulkLockUndoRequestBody;
         }
     }
 }

@@ -98,11 +98,9 @@ namespace NMVS_Sample.Bulk
 
             Console.WriteLine(G188Res.Header);
             Console.WriteLine(G188Res.Body);
-            string retval;
             // Throws NullReferenceException if the reply has no Body or ReturnCode; desc must be
             // present too.
-            retval = G188Res.Body.ReturnCode.code.ToString() + " " + G188Res.Body.ReturnCode.desc.ToString();
-            return retval;
+            return G188Res.Body.ReturnCode.code.ToString() + " " + G188Res.Body.ReturnCode.desc.ToString();
            
         }
         static object SetBulkPackResultRequestBody(string transaction_id)
